@@ -1,0 +1,15 @@
+namespace Plugin.Extension
+{
+    public static class Consts
+    {
+        public const int PluginLicenseModuleId = 0;
+        public const string IikoUserPin = "USER_PIN";
+        public const string SentryDsn = "https://SENTRY_PUBLIC_KEY@sentry.example/27";
+        public const string ElkUrl = "https://crm4rest.elk.example";
+        public const string ReleaseVersion = "0.5.2.0";
+        public const string ReleaseType = "official";
+        public const string ProjectName = "iiko-ixtano";
+        public const string SourceName = "plugin";
+        public const string PluginName = "IxtanoPlugin";
+    }
+}
